@@ -7,6 +7,13 @@ namespace NEFDate
         {
             Keiner, Primary, Secondary, EXIF, NikonMakerNote3
         }
+        public enum PrimaryIFDField
+        {
+            Model = 272,
+            StripOffsets = 273,
+            DateTime = 306,
+            EXIFIFDPointer = 34665
+        }
         public enum EXIFIFDField
         {
             ExposureTime = 33434,

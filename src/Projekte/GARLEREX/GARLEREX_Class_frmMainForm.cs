@@ -676,7 +676,7 @@ namespace GARLEREX {
 			int exlen=0;
 			while(!Directory.Exists(strDateiNamenPfad)) {   //Falls Dir nicht vorhanden: Schrittweise zurück, bis C:
 				exlen= strDateiNamenPfad.Length;
-				pos = strDateiNamenPfad.LastIndexOf('\\', exlen-1);
+				pos = strDateiNamenPfad.LastIndexOf(strSlash, exlen-1);
 				if (pos>=0) strDateiNamenPfad = strDateiNamenPfad.Remove(pos,exlen-pos);  // pos >=0!!
 				else {
 					strDateiNamenPfad = "C:\\";
@@ -707,7 +707,7 @@ namespace GARLEREX {
 			ToolTipChanged();
 
 			//Pfad zur existierenden *.xml laden
-			string strPfadUndDatei= this.strSchablonenListenPfad + "\\" + this.strSchablonenListenName;
+			string strPfadUndDatei= this.strSchablonenListenPfad + strSlash + this.strSchablonenListenName;
 			System.IO.FileInfo fiExistenzFrage= new System.IO.FileInfo(strPfadUndDatei);
 			if (fiExistenzFrage.Exists) {
 				Schablone_mit_Namen_laden(strPfadUndDatei,0);

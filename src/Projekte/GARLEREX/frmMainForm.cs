@@ -97,7 +97,7 @@ public partial class frmMainForm : System.Windows.Forms.Form
 	public  string strHilfeDateiPfad = Application.StartupPath;// Pfad der Hilfedatei
 	public  string strOrdnerlistePfad = "";					// Dateipfad für Datei mit Liste mit vorher gewählten Ordnern
 	public  string strHilfeDateiName = "GARLEREX.chm";		// Dateiname der Hilfedatei
-	public  string strSlash = "\\";							// Pfadtrenner
+	public  string strSlash = Path.DirectorySeparatorChar.ToString();							// Pfadtrenner
 
 	// Init Schablone:
 
@@ -139,7 +139,7 @@ public partial class frmMainForm : System.Windows.Forms.Form
 
 	public string[] astrDateiNamenAlt;						// Datei - Vorher
 	public string[] astrDateiNamenNeu;						// Datei - Nachher
-	public ArrayList lstOrdnerliste;						// Liste aller gefundenen XMP-Dateien
+	public ArrayList lstOrdnerliste = new ArrayList();						// Liste aller gefundenen XMP-Dateien
 	public bool bSchabloneChanged = false;					// Schablonen wird geändert
 	public bool bSchabloneInChange = false;					// Schablonen wird geändert
 

@@ -222,7 +222,7 @@ namespace GARLEREX
 
 			if (chkBOrdnerListe.Checked)
 			{
-				strOrdnerlistePfad = strDateiNamenPfad + "\\";
+				strOrdnerlistePfad = strDateiNamenPfad + strSlash;
 				lstOrdnerliste = new ArrayList(n);
 
 				for (int i = 0; i < n; i++)
@@ -320,7 +320,7 @@ namespace GARLEREX
 			{
 				Nummer = Zae.ToString();
 				Nummer = NeuerDatName + Nummer.PadLeft(2, '0') + ")";
-				neuerName = strDateiNamenPfad + "\\" + Nummer;
+				neuerName = strDateiNamenPfad + strSlash + Nummer;
 
 				while (Directory.Exists(neuerName))
 				{
@@ -331,7 +331,7 @@ namespace GARLEREX
 					}
 					Nummer = Zae.ToString();
 					Nummer = NeuerDatName + Nummer.PadLeft(2, '0') + ")";
-					neuerName = strDateiNamenPfad + "\\" + Nummer;
+					neuerName = strDateiNamenPfad + strSlash + Nummer;
 				}
 
 				if (Zae > 99)
