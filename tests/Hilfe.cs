@@ -15,7 +15,8 @@ using Xunit;
 public class Hilfe : IDisposable
 {
     public readonly frmMainForm F;
-    public readonly string Ordner = Path.Combine(Path.GetTempPath(), "garlerex_" + Guid.NewGuid().ToString("N"));
+    public static readonly string Basis = Path.Combine(Path.GetTempPath(), "garlerex_" + Guid.NewGuid().ToString("N"));
+    public readonly string Ordner = Path.Combine(Basis, "Bilder");
     readonly Queue<Action<Form>> antworten = new Queue<Action<Form>>();
     readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
     public readonly List<string> Meldungen = new List<string>();
@@ -60,6 +61,9 @@ public class Hilfe : IDisposable
         f.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
     });
     public int Offen => antworten.Count;
+    public void Ok() => Antwort(f => f.Controls.OfType<Control>().SelectMany(c => new[] { c }.Concat(c.Controls.OfType<Control>()))
+        .OfType<Button>().First(b => b.Text == "OK").PerformClick());
+    public string Unterordner(string name) { string p = Path.Combine(Ordner, name); Directory.CreateDirectory(p); return p; }
 
     public static void Pumpe(int n = 20) { for (int i = 0; i < n; i++) { Application.DoEvents(); Thread.Sleep(5); } }
 
@@ -111,6 +115,6 @@ public class Hilfe : IDisposable
     {
         timer.Stop();
         if (!F.IsDisposed) { F.Close(); Pumpe(); F.Dispose(); }
-        try { Directory.Delete(Ordner, true); } catch { }
+        try { Directory.Delete(Basis, true); } catch { }
     }
 }
