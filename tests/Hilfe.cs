@@ -20,6 +20,7 @@ public class Hilfe : IDisposable
     readonly Queue<Action<Form>> antworten = new Queue<Action<Form>>();
     readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
     public readonly List<string> Meldungen = new List<string>();
+    bool bSchluss;                                      // beim Aufräumen jede Frage verneinen
 
     public Hilfe(bool bRegistryLeeren = true)
     {
@@ -45,9 +46,10 @@ public class Hilfe : IDisposable
     {
         foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
         {
-            if (!f.Modal || !f.Visible || antworten.Count == 0) continue;
+            if (!f.Modal || !f.Visible) continue;
+            if (antworten.Count == 0) { if (bSchluss) f.DialogResult = DialogResult.No; continue; }
             if (f.GetType().Name == "MessageBoxForm") Meldungen.Add(f.Text);
-            antworten.Dequeue()(f);
+            try { antworten.Dequeue()(f); } catch { f.DialogResult = DialogResult.Cancel; }
             return;
         }
     }
@@ -113,8 +115,9 @@ public class Hilfe : IDisposable
 
     public void Dispose()
     {
-        timer.Stop();
+        bSchluss = true;
         if (!F.IsDisposed) { F.Close(); Pumpe(); F.Dispose(); }
+        timer.Stop();
         try { Directory.Delete(Basis, true); } catch { }
     }
 }
