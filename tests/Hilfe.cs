@@ -25,7 +25,13 @@ public class Hilfe : IDisposable
     public Hilfe(bool bRegistryLeeren = true)
     {
         Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-        if (bRegistryLeeren) Registry.CurrentUser.DeleteSubKeyTree("Software\\Fennovio_Alleza\\GARLEREX", false);
+        if (bRegistryLeeren)
+            using (var k = Registry.CurrentUser.CreateSubKey("Software\\Fennovio_Alleza\\GARLEREX\\"))
+            {   // Einstellungen wie beim ersten Start (Monos Registrierung hält gelöschte Schlüssel im Speicher)
+                foreach (string n in k.GetValueNames()) k.DeleteValue(n);
+                foreach (string n in new[] { "DatumNeustart", "Multiformat", "ToolTip" }) k.SetValue(n, true);
+                k.SetValue("Dateipfad", AppDomain.CurrentDomain.BaseDirectory);
+            }
         Directory.CreateDirectory(Ordner);
         timer.Tick += Tick;
         timer.Start();
@@ -116,6 +122,7 @@ public class Hilfe : IDisposable
     public void Dispose()
     {
         bSchluss = true;
+        Ctl<Form>("dlgKarteiForm")?.Dispose();             // der Assistent gehört zu diesem Fenster
         if (!F.IsDisposed) { F.Close(); Pumpe(); F.Dispose(); }
         timer.Stop();
         try { Directory.Delete(Basis, true); } catch { }

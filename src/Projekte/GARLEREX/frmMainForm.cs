@@ -392,6 +392,7 @@ public partial class frmMainForm : System.Windows.Forms.Form
 
 	protected virtual void LoadRegistryInfo(RegistryKey regkey)
 	{
+		StartPosition = FormStartPosition.Manual;			// sonst zentriert base.OnLoad das Fenster
 		this.Left = (int)regkey.GetValue(strLocationX, 100);
 		this.Top  = (int)regkey.GetValue(strLocationY, 100);
 
