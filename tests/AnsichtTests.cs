@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using GARLEREX;
 using Microsoft.Win32;
@@ -44,6 +45,7 @@ public class AnsichtTests
     [Fact]
     public void Einstellungen_ueberdauern_den_Neustart()
     {
+        string ordner = Directory.CreateDirectory(Hilfe.Basis + "_listen").FullName;    // bleibt über den Neustart
         using (var h = new Hilfe())
         {
             h.Laden("a.JPG", "b.JPG");
@@ -54,7 +56,13 @@ public class AnsichtTests
             h.Schablone = ":1";
             h.Klick("btnNeueNamenErstellen01");             // nächste Nummer: 2
             h.F.Location = new System.Drawing.Point(40, 30);
-            h.F.strSchablonenListenPfad = Hilfe.Basis;
+            h.Menue("mnuAnsichtToolTip");
+            h.Menue("menuAnsicht_Schablonenbefehle");
+            h.Menue("menuSchablonen_Einlisten");
+            h.Datei(Path.Combine(ordner, "ende.sli"));
+            h.Menue("menuSchablonen_Speichern");
+            h.Menue("menuDateien_Beenden");
+            Assert.True(h.F.IsDisposed);
         }
         using (var h = new Hilfe(false))
         {
@@ -63,8 +71,12 @@ public class AnsichtTests
             Assert.False(h.Ctl<CheckBox>("chkBMultiformat").Checked);
             Assert.Equal(2, h.F.numUDZaehler.Value);
             Assert.Equal(new System.Drawing.Point(40, 30), h.F.Location);
-            Assert.Equal(Hilfe.Basis, h.F.strSchablonenListenPfad);
+            Assert.Equal(ordner, h.F.strSchablonenListenPfad);
+            Assert.False(h.Ctl<CheckBox>("chkBMainToolTip").Checked);
+            Assert.True(h.Ctl<MenuItem>("menuAnsicht_Schablonenbefehle").Checked);
+            Assert.Equal(":1", h.Ctl<ComboBox>("cmbSchablone").Items[0]);
         }
+        Directory.Delete(ordner, true);
     }
 
     [Fact]
@@ -76,10 +88,16 @@ public class AnsichtTests
             h.Menue("menuHilfe_Ueber");
             Assert.Equal(0, h.Offen);
             Assert.True(h.F.Visible);
-            h.Antwort(Hilfe.Lizenz(false));
+            h.Ctl<CheckBox>("chkBDatumNeuStart").Checked = false;
+            h.Antwort(f => { ((dlgBoxAbout)f).chkPrgStart.Checked = true; Hilfe.Lizenz(false)(f); });
             h.Menue("menuHilfe_Ueber");
-            Assert.False(h.F.Visible);
+            Assert.True(h.F.IsDisposed);
             Assert.False(h.F.bLizenzOK);
+        }
+        using (var h = new Hilfe(false))
+        {
+            Assert.Equal(0, h.Offen);                       // die Lizenz kommt wieder, trotz "unterdrücken"
+            Assert.False(h.Ctl<CheckBox>("chkBDatumNeuStart").Checked);
         }
     }
 }

@@ -76,7 +76,7 @@ public class SchablonenlisteTests
         {
             h.Schablone = "A"; h.Menue("menuSchablonen_Einlisten");
             h.Antwort(DialogResult.No);
-            h.F.Close(); Hilfe.Pumpe();
+            h.Menue("menuDateien_Beenden");
             Assert.Equal(new[] { "Schablonenliste geändert !" }, h.Meldungen);
         }
     }

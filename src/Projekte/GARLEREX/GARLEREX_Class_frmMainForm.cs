@@ -733,7 +733,7 @@ namespace GARLEREX {
 				if (!bAboutUnterdruecken) {
 					AboutZeigen();
 				}
-				if (AssistZeigen) {
+				if (AssistZeigen && !IsDisposed) {		// nach "nicht einverstanden" geschlossen
 					Init_dlgKarteiForm();
 					btnSchablAssist.Enabled= false;
 					dlgKarteiForm.txtNeuerNameText.Text= strDateinamenFeld[1]; 

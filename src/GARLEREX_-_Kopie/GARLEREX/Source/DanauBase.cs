@@ -55,8 +55,7 @@ namespace GARLEREX
 
 		private void menuDateien_Beenden_Click(object sender, System.EventArgs e)
 		{
-			SchablonenListenMeldung();
-			Application.Exit();
+			Close();
 		}
 
 		private void menuHilfe_Ueber_Click(object sender, System.EventArgs e)
@@ -95,7 +94,8 @@ namespace GARLEREX
 				keyHKCU.SetValue(strLizenzOK, false);
 				keyHKCU.SetValue("AboutZeigen", false);
 
-				Application.Exit();
+				bAboutUnterdruecken = false;		// Lizenz beim nächsten Start wieder zeigen
+				Close();
 			}
 		}
 
