@@ -52,10 +52,13 @@ public class ListenTests
         using (var h = new Hilfe())
         {
             h.Laden("a.JPG", "b.JPG");
+            h.F.strSchablonenListenName = "meine.sli";
             string datei = Path.Combine(Hilfe.Basis, "liste.txt");
             h.Datei(datei);
             h.Menue("menuDateien_Liste_speichern");
             Assert.Equal(new[] { "a.JPG", "b.JPG" }, File.ReadAllLines(datei));
+            Assert.Equal("meine.sli", h.F.strSchablonenListenName);     // gehört der Schablonenliste
+            Assert.NotEqual(Hilfe.Basis, h.F.strSchablonenListenPfad);
         }
     }
 }

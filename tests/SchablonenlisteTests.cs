@@ -17,26 +17,26 @@ public class SchablonenlisteTests
         {
             h.Schablone = "A:2"; h.Menue("menuSchablonen_Einlisten");
             h.Schablone = "B:3"; h.Menue("menuSchablonen_Einlisten");
-            h.Schablone = "C"; h.Menue("menuSchablonen_Einlisten");
+            h.Schablone = "Ärger_Müll*"; h.Menue("menuSchablonen_Einlisten");
             h.Schablone = "B:3";
             h.Antwort(DialogResult.Yes);                    // "Schablone dort löschen?"
             h.Menue("menuSchablonen_Auslisten");
-            Assert.Equal(new[] { "A:2", "C" }, Liste(h));
+            Assert.Equal(new[] { "A:2", "Ärger_Müll*" }, Liste(h));
             h.Datei(datei);
             h.Menue("menuSchablonen_Speichern");
-            Assert.Equal(new[] { "*** GARLEREX ***", "[Schablonen]", "A:2", "C", "[Ende]" },
+            Assert.Equal(new[] { "*** GARLEREX ***", "[Schablonen]", "A:2", "Ärger_Müll*", "[Ende]" },
                 File.ReadAllLines(datei).Where(z => !z.StartsWith("*** Sch") && !z.StartsWith("*** (c)")));
 
             h.Menue("menuSchablonen_Loeschen");
             Assert.Empty(Liste(h));
             h.Datei(datei);
             h.Menue("menuSchablonen_Laden");
-            Assert.Equal(new[] { "A:2", "C" }, Liste(h));
+            Assert.Equal(new[] { "A:2", "Ärger_Müll*" }, Liste(h));
             Assert.Equal("A:2", h.Schablone);
             h.Datei(datei);
             h.Antwort(DialogResult.No);                     // "Vorhandene Schablonen erneut anhängen?"
             h.Menue("menuSchablonen_Anhaengen");
-            Assert.Equal(new[] { "A:2", "C" }, Liste(h));
+            Assert.Equal(new[] { "A:2", "Ärger_Müll*" }, Liste(h));
 
             string fremd = Path.Combine(Hilfe.Basis, "fremd.sli");
             File.WriteAllLines(fremd, new[] { "irgendwas", "[Schablonen]", "X", "[Ende]" });

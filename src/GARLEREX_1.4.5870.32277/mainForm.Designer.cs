@@ -79,7 +79,6 @@ namespace GARLEREX
 			{
 				return;
 			}
-			System.IO.FileInfo fi;
 			string strDateienListe = "";
 			string[] strDateienListeArray = new string[nDateienZahl];
 
@@ -97,10 +96,6 @@ namespace GARLEREX
 			{
 
 				try {
-					fi = new System.IO.FileInfo(saveDlg.FileName);
-					this.strSchablonenListenName = fi.Name;
-					this.strSchablonenListenPfad = fi.DirectoryName;
-
 					for (int i=0; i<nDateienZahl; i++)
 					{
 						strDateienListe += strDateienListeArray[i];

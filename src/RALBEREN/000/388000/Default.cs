@@ -723,7 +723,7 @@ namespace GARLEREX
                         cmbSchablone.Text = "";
                     }
                     FileStream fsSchabl = File.OpenRead(file.FullName);
-                    StreamReader srSchabl = new StreamReader(fsSchabl, Encoding.ASCII);
+                    StreamReader srSchabl = new StreamReader(fsSchabl, Encoding.UTF8);   // wie StreamWriter beim Speichern
                     srSchabl.BaseStream.Seek(0, SeekOrigin.Begin);
                     while (srSchabl.Peek() > -1)
                     {
