@@ -50,4 +50,54 @@ public class AssistentTests
             Assert.Equal("", h.Vorschau);
         }
     }
+
+    static KarteiForm Assistent(Hilfe h, string datei)
+    {
+        h.Laden(datei);
+        h.Menue("menuSchablone_Assistent");
+        return h.Ctl<KarteiForm>("dlgKarteiForm");
+    }
+
+    [Fact]
+    public void Text_nur_aus_verbotenen_Zeichen_schreibt_nichts()
+    {
+        using (var h = new Hilfe())
+        {
+            var k = Assistent(h, "IMG_0815.JPG");
+            foreach (string s in new[] { "/", "\"", "\\" })
+            {
+                k.txtReferenzPunkt.Text = s; Klick(k, k.btnReferenzZeichenfolge);
+            }
+            Klick(k, k.btnRechts);
+            Assert.Equal(":>", h.Schablone);
+            k.txtEZFSuche.Text = "/\"|"; k.txtEZFErsetze.Text = "X"; Klick(k, k.btnEZFErsetze);
+            Assert.Equal(":>X", h.Schablone);               // "einsetzen" statt leerer Suche
+            k.txtReferenzPunkt.Text = ":<|1"; Klick(k, k.btnReferenzZeichenfolge);
+            Assert.Equal(":>X\"\\<1>\"", h.Schablone);         // ':' und '|' in der Klammer entfernt
+        }
+    }
+
+    [Fact]
+    public void Trenner_ohne_zweiten_Trenner_und_von_null()
+    {
+        using (var h = new Hilfe())
+        {
+            var k = Assistent(h, "Urlaub_Rom-12.jpg");
+            k.numUDZFUeTextVon.Value = 0; k.numUDZFUeTextBis.Value = 12;
+            k.rdBZFUeTrennerOhne.Checked = true; k.txtZFUeTrenner1.Text = "_-";
+            k.numUDZFUeTrenner1Von.Value = 1; k.numUDZFUeTrenner1Bis.Value = 2;
+            Klick(k, k.btnZFUeOK);
+            Assert.Equal("<0-12/t/_-:\\/1-2>", h.Schablone);
+            Assert.Equal("Rom", h.Vorschau);
+
+            foreach (var (r, erwartet) in new[] { (k.rdBZFUeTrennerOhne, "Urlaub"), (k.rdBZFUeTrennerMit, "Urlaub_") })
+            {
+                Klick(k, k.btnSchabloneLoeschen);
+                r.Checked = true; k.numUDZFUeTrenner1Von.Value = 0; k.numUDZFUeTrenner1Bis.Value = 1;
+                Klick(k, k.btnZFUeOK);
+                Assert.Equal(erwartet, h.Vorschau);
+                Assert.Equal(erwartet, k.txtNeuerNameText.Text);
+            }
+        }
+    }
 }

@@ -53,6 +53,13 @@ public class SchabloneTests
             Assert.Equal("000047", h.Vorschau);
             h.Schablone = "\"X\"?*";                          // nicht gefunden: nichts übernommen
             Assert.Equal("", h.Vorschau);
+            h.Schablone = "\"SC*/1/X\"*";                     // Stern am Ende: bis zum Ende des Namens
+            Assert.Equal("DX", h.Vorschau);
+            foreach (var (s, erwartet) in new[] { ("\"C:\"*", ""), ("\"<:>\"*", "DSC_0042"), ("\"|<:_\"*", "_0042") })
+            {   // ':' bzw. Klammer am Ende des Musters
+                h.Schablone = s;
+                Assert.Equal(erwartet, h.Vorschau);
+            }
         }
     }
 

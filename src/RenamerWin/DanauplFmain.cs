@@ -445,7 +445,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) break;
+                        if (i < 0) { i = 0; continue; }
                     }
                     else
                         bKlamOpen = false;
@@ -456,7 +456,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) break;
+                        if (i < 0) { i = 0; continue; }
                     }
                     if (i == (str1.Length - 1))
                     {
@@ -471,7 +471,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) break;
+                        if (i < 0) { i = 0; continue; }
                     }
                     else
                     {
@@ -479,7 +479,7 @@ namespace GARLEREX
                         {
                             str1 = str1.Remove(i, 1);
                             i--;
-                            if (i < 0) break;
+                            if (i < 0) { i = 0; continue; }
                         }
                         else
                             i++;
@@ -489,7 +489,7 @@ namespace GARLEREX
                 i++;
             }
 
-            if (bIsAnf) str1 = "\\" + str1; // Schutzzeichen setzen
+            if (bIsAnf && str1 != "") str1 = "\\" + str1; // Schutzzeichen setzen
             return str1;
         }
 
@@ -545,7 +545,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) break;
+                        if (i < 0) { i = 0; continue; }
                     }
                     else
                         bKlamOpen = false;
@@ -556,7 +556,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) break;
+                        if (i < 0) { i = 0; continue; }
                     }
                     if (i == (str1.Length - 1))
                     {
@@ -571,7 +571,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) break;
+                        if (i < 0) { i = 0; continue; }
                     }
                     else
                     {
@@ -579,7 +579,7 @@ namespace GARLEREX
                         {
                             str1 = str1.Remove(i, 1);
                             i--;
-                            if (i < 0) break;
+                            if (i < 0) { i = 0; continue; }
                         }
                         else
                             i++;
@@ -589,7 +589,7 @@ namespace GARLEREX
                 i++;
             }
 
-            if (bIsAnf) str1 = "\\" + str1; // Schutzzeichen setzen
+            if (bIsAnf && str1 != "") str1 = "\\" + str1; // Schutzzeichen setzen
             return str1;
         }
 
@@ -835,6 +835,7 @@ namespace GARLEREX
                 bW = true;
                 Le2 = -1;
                 LoZei = -1;
+                bSonder = false;
 
                 for (int n = 0; n < L2; n++) {
                     if (!bSonder)
@@ -887,7 +888,7 @@ namespace GARLEREX
                             }
                             if (n >= L2)
                             {
-                                Le2 = L1 - SA - Le2;
+                                Le2 = L1 - SA - 1;
                                 break;
                             }
                             while (n < L2)
@@ -926,7 +927,7 @@ namespace GARLEREX
                                 }
                             }
                         }
-                        if (C2[n] == ':')
+                        if (C2[n] == ':' && n + 1 < L2)
                         {
                             n++;
                             if (C2[n] == '!' )
@@ -948,7 +949,7 @@ namespace GARLEREX
                                 while (n < L2)
                                 {
                                     n++; // Test auf Ende der Klammer
-                                    if (C2[n] == '>')
+                                    if (n < L2 && C2[n] == '>')
                                     {
                                         bSonder = false;
                                         break; // Test Ende Klammer

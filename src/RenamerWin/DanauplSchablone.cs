@@ -226,20 +226,20 @@ namespace GARLEREX
                 }
                 int nT1 = Convert.ToInt32(mT.Groups[2].Value);
                 int nT2 = Convert.ToInt32(mT.Groups[3].Value);
-                if (nT1 < 1 || nT2 > lstFund.Count) return "";
-                int nAnf = lstFund[nT1 - 1];
+                if (nT1 < 0 || nT2 < 1 || nT2 > lstFund.Count) return "";
+                int nAnf = nT1 > 0 ? lstFund[nT1 - 1] : -1;       // 0: vom Anfang der übernommenen Zeichen
                 int nEnd = lstFund[nT2 - 1];
                 int nLaenge = 1;
-                if (strTrenner2 != "")
+                bool bIgnoreCase = strTrenner2.StartsWith("\\");
+                if (bIgnoreCase) strTrenner2 = strTrenner2.Substring(1);
+                if (strTrenner2 != "")                              // nur "\": kein 2. Trenner
                 {
-                    bool bIgnoreCase = strTrenner2.StartsWith("\\");
-                    if (bIgnoreCase) strTrenner2 = strTrenner2.Substring(1);
                     nEnd = IndexOfJokerString(str, strTrenner2, nEnd + 1, true, 1, ref nLaenge, bIgnoreCase);
                     if (nEnd < 0) return "";
                     if (strTrenner2.Contains("|")) nLaenge = 0;
                 }
                 if (strArt.Contains("T"))
-                    str = str.Substring(nAnf, nEnd + nLaenge - nAnf);
+                    str = str.Substring(Math.Max(nAnf, 0), nEnd + nLaenge - Math.Max(nAnf, 0));
                 else
                     str = nEnd > nAnf ? str.Substring(nAnf + 1, nEnd - nAnf - 1) : "";
             }

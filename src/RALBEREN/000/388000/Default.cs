@@ -323,7 +323,11 @@ namespace GARLEREX
 
         private void dlgKarteiForm_btnEZFErsetze(object sender, System.EventArgs e)
         {
-            if (dlgKarteiForm.txtEZFSuche.Text != "")
+            //eingegebenen Text auf Erlaubtes bearbeiten
+            string strTeilString;
+            strTeilString = AufbereiteEZFSuchText(dlgKarteiForm.txtEZFSuche.Text);
+            dlgKarteiForm.txtEZFSuche.Text = strTeilString;
+            if (strTeilString != "")
             {
                 //Angaben zur eingegebenen Zahl/Zahlenfolge auf vorhandene Stellen
                 int nVon = (int)dlgKarteiForm.numUDEZFnVon.Value;
@@ -332,11 +336,6 @@ namespace GARLEREX
                     nVon = 1;
                 if (nBis < nVon)
                     nBis = nVon;
-
-                //eingegebenen Text auf Erlaubtes bearbeiten
-                string strTeilString;
-                strTeilString = AufbereiteEZFSuchText(dlgKarteiForm.txtEZFSuche.Text);
-                dlgKarteiForm.txtEZFSuche.Text = strTeilString;
 
                 //Textteil zusammensetzen
                 string strAnweisungProTeilString;
@@ -409,11 +408,11 @@ namespace GARLEREX
         private void dlgKarteiForm_btnReferenzZeichenfolge(object sender, System.EventArgs e)
         {
             string strAnweisungProTeilString;
-            if (dlgKarteiForm.txtReferenzPunkt.Text != "")
+            string strTeilString;
+            strTeilString = AufbereiteRefPunktText(dlgKarteiForm.txtReferenzPunkt.Text);
+            dlgKarteiForm.txtReferenzPunkt.Text = strTeilString;
+            if (strTeilString != "")
             {
-                string strTeilString;
-                strTeilString = AufbereiteRefPunktText(dlgKarteiForm.txtReferenzPunkt.Text);
-                dlgKarteiForm.txtReferenzPunkt.Text = strTeilString;
                 strAnweisungProTeilString = "\"";   //Anfang
                 if (dlgKarteiForm.chkBRefPunktSchreibweise.Checked)
                 {
