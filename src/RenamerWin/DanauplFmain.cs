@@ -456,7 +456,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) { i = 0; continue; }
+                        if (i < 0) break;
                     }
                     if (i == (str1.Length - 1))
                     {
@@ -556,7 +556,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) { i = 0; continue; }
+                        if (i < 0) break;
                     }
                     if (i == (str1.Length - 1))
                     {
