@@ -19,9 +19,7 @@ public class AssistentTests
         using (var h = new Hilfe())
         {
             h.Lege("DSC_0042.JPG", Hilfe.Jpeg("2005:12:23 14:47:36"));
-            h.Laden("DSC_0042.JPG");
-            h.Menue("menuSchablone_Assistent");
-            var k = h.Ctl<KarteiForm>("dlgKarteiForm");
+            var k = Assistent(h, "DSC_0042.JPG");
             Assert.True(k.Visible);
 
             k.txtEZFSuche.Text = "DSC"; k.txtEZFErsetze.Text = "Bild"; k.numUDEZFnVon.Value = 1;
