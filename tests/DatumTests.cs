@@ -36,10 +36,17 @@ public class DatumTests
             h.Lege("a.JPG", Hilfe.Jpeg("2005:12:23 10:00:00", "D70"));
             h.Lege("b.JPG", Hilfe.Jpeg("2005:12:23 10:30:00", "D200"));
             h.Lege("c.JPG", Hilfe.Jpeg("2005:12:23 11:00:00", "D70"));
-            h.Laden("c.JPG", "a.JPG", "b.JPG");
+            var ohneExif = new byte[16384]; ohneExif[0] = 0xFF; ohneExif[1] = 0xD8;
+            h.Lege("d.JPG", ohneExif);                      // Bild ohne Datum
+            h.Laden("c.JPG", "d.JPG", "a.JPG", "b.JPG");
+            string frage = null;
+            h.Antwort(f => { frage = Hilfe.Ctl<string>(f, "msgbox_text"); f.DialogResult = DialogResult.No; });
+            h.Klick("btnSortierenSpez");                    // "Datum": aufwärts
+            Assert.StartsWith("Es wurden 2 Kameras verwendet", frage);
+            Assert.Equal(new[] { "d.JPG", "a.JPG", "b.JPG", "c.JPG" }, h.Namen(h.Links));
             h.Antwort(DialogResult.No);                     // "Zeiten korrigieren?"
             h.Menue("mnuBearbeiten_SortierenSpezial_DatumZeit_Ab");
-            Assert.Equal(new[] { "c.JPG", "b.JPG", "a.JPG" }, h.Namen(h.Links));
+            Assert.Equal(new[] { "c.JPG", "b.JPG", "a.JPG", "d.JPG" }, h.Namen(h.Links));
             h.Antwort(DialogResult.Yes);
             h.Antwort(f =>
             {   // D200 um eine Stunde vorstellen
@@ -50,7 +57,7 @@ public class DatumTests
                 Hilfe.Ctl<Button>(f, "btnAnwenden").PerformClick();
             });
             h.Menue("mnuBearbeiten_SortierenSpezial_DatumZeit_Auf");
-            Assert.Equal(new[] { "a.JPG", "c.JPG", "b.JPG" }, h.Namen(h.Links));
+            Assert.Equal(new[] { "d.JPG", "a.JPG", "c.JPG", "b.JPG" }, h.Namen(h.Links));
             Assert.Equal(0, h.Offen);
         }
     }

@@ -55,6 +55,7 @@ namespace GARLEREX {
 						System.IO.FileInfo fiBImage= new System.IO.FileInfo(strEintrag);
 						if (".NEF .TIF .JPG".IndexOf(fiBImage.Extension.ToUpper())>=0) {
 							strMess= HoleBilddatum(strEintrag,true);
+							if (strMess.Length<22 || strMess[0]=='/') continue;  //ohne Bilddatum: wie Dateien ohne Datum
 							DatTimA[x]=strMess.Substring(0,22);        //kompletter String Datum,Millisekunden10
 							DatTimZ[x]=strMess.Length>23 ? strMess.Substring(23) : ""; //wird verwendete Kamera beleegt
 
