@@ -2454,7 +2454,7 @@ namespace GARLEREX
 			}
 				else if (this.numUDZFUeTrenner1Bis.Value <= this.numUDZFUeTrenner1Von.Value)
 				{
-					this.numUDZFUeTrenner1Bis.Value = this.numUDZFUeTrenner1Von.Value +1;
+					this.numUDZFUeTrenner1Bis.Value = Math.Min(this.numUDZFUeTrenner1Von.Value +1, this.numUDZFUeTrenner1Bis.Maximum);
 				}
 		}
 
@@ -2469,7 +2469,7 @@ namespace GARLEREX
 			}
 				else if (this.numUDZFUeTrenner1Bis.Value <= this.numUDZFUeTrenner1Von.Value)
 			{
-				this.numUDZFUeTrenner1Bis.Value = this.numUDZFUeTrenner1Von.Value +1;
+				this.numUDZFUeTrenner1Bis.Value = Math.Min(this.numUDZFUeTrenner1Von.Value +1, this.numUDZFUeTrenner1Bis.Maximum);
 			}
 		}
 

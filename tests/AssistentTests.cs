@@ -96,6 +96,14 @@ public class AssistentTests
                 Assert.Equal(erwartet, h.Vorschau);
                 Assert.Equal(erwartet, k.txtNeuerNameText.Text);
             }
+
+            k.txtZFUeTrenner2.Text = ""; k.numUDZFUeTrenner1Von.Value = 99;   // 'bis' höchstens 99
+            Assert.Equal(99, k.numUDZFUeTrenner1Bis.Value);
+            k.numUDZFUeTrenner1Bis.Value = 98;
+            Assert.Equal(99, k.numUDZFUeTrenner1Bis.Value);
+            Klick(k, k.btnSchabloneLoeschen);
+            k.txtZFUeTrenner1.Text = ""; Klick(k, k.btnZFUeTrenner);          // leerer Trenner schreibt nichts
+            Assert.Equal("", h.Schablone);
         }
     }
 }

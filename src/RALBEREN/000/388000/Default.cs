@@ -135,7 +135,8 @@ namespace GARLEREX
 
         private void dlgKarteiForm_btnZFUeTrenner(object sender, System.EventArgs e)
         {
-            InSchabloneSchreiben(dlgKarteiForm.txtZFUeTrenner1.Text[0].ToString());
+            if (dlgKarteiForm.txtZFUeTrenner1.Text != "")
+                InSchabloneSchreiben(dlgKarteiForm.txtZFUeTrenner1.Text[0].ToString());
         }
 
         private void dlgKarteiForm_btnZFUeMax(object sender, System.EventArgs e)
