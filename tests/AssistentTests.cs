@@ -72,6 +72,8 @@ public class AssistentTests
             Assert.Equal(":>X", h.Schablone);               // "einsetzen" statt leerer Suche
             k.txtReferenzPunkt.Text = ":<|1"; Klick(k, k.btnReferenzZeichenfolge);
             Assert.Equal(":>X\"\\<1>\"", h.Schablone);         // ':' und '|' in der Klammer entfernt
+            k.txtEZFSuche.Text = "_"; k.txtEZFErsetze.Text = "**-?/"; Klick(k, k.btnEZFErsetze);
+            Assert.Equal("*-?/", k.txtEZFErsetze.Text);     // nur Joker direkt nach dem Stern entfernt
         }
     }
 

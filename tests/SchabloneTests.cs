@@ -53,6 +53,8 @@ public class SchabloneTests
             Assert.Equal("000047", h.Vorschau);
             h.Schablone = "\"X\"?*";                          // nicht gefunden: nichts übernommen
             Assert.Equal("", h.Vorschau);
+            h.Schablone = "\"_/3\"*";                        // keine dritte Fundstelle: nichts übernommen
+            Assert.Equal("", h.Vorschau);
             h.Schablone = "\"SC*/1/X\"*";                     // Stern am Ende: bis zum Ende des Namens
             Assert.Equal("DX", h.Vorschau);
             foreach (var (s, erwartet) in new[] { ("\"C:\"*", ""), ("\"<:>\"*", "DSC_0042"), ("\"|<:_\"*", "_0042") })
@@ -73,6 +75,10 @@ public class SchabloneTests
             Assert.Equal("Rom", h.Vorschau);
             h.Schablone = "<0-30/T/-_:/1-2>";
             Assert.Equal("-Rom_", h.Vorschau);
+            h.Schablone = "<0-30/t/-_:/4-2>";               // Trennernummern nicht vorhanden bzw. verkehrt
+            Assert.Equal("", h.Vorschau);
+            h.Schablone = "<0-30/T/-_:/3-2>";
+            Assert.Equal("", h.Vorschau);
             h.Schablone = "<0-30/!/>";
             Assert.Equal("Reise-Rom_Tag-", h.Vorschau);
         }

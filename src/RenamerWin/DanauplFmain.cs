@@ -623,6 +623,8 @@ namespace GARLEREX
                             i--;
                             if (i < 0) break;
                         }
+                        else
+                            bAnfKlam = false;
                     }
                     i++;
                 }
@@ -637,7 +639,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) break;
+                        if (i < 0) { i = 0; continue; }
                     }
                     else
                         bKlamOpen = false;
@@ -663,7 +665,7 @@ namespace GARLEREX
                     {
                         str1 = str1.Remove(i, 1);
                         i--;
-                        if (i < 0) break;
+                        if (i < 0) { i = 0; continue; }
                     }
                     else
                     {
@@ -671,7 +673,7 @@ namespace GARLEREX
                         {
                             str1 = str1.Remove(i, 1);
                             i--;
-                            if (i < 0) break;
+                            if (i < 0) { i = 0; continue; }
                         }
                         else
                             i++;
@@ -781,6 +783,7 @@ namespace GARLEREX
                     Best = IndexOfJokerStringForward(str1, str2, Start2, Rechts, ref Laenge2, bIgnoreCase);
                 }
                 Start2 = Best;
+                if (Best < 0) break;    // weniger Fundstellen als gesucht
                 nStart++;
             }
             Laenge = Laenge2;

@@ -226,7 +226,7 @@ namespace GARLEREX
                 }
                 int nT1 = Convert.ToInt32(mT.Groups[2].Value);
                 int nT2 = Convert.ToInt32(mT.Groups[3].Value);
-                if (nT1 < 0 || nT2 < 1 || nT2 > lstFund.Count) return "";
+                if (nT1 < 0 || nT2 < 1 || nT1 > lstFund.Count || nT2 > lstFund.Count) return "";
                 int nAnf = nT1 > 0 ? lstFund[nT1 - 1] : -1;       // 0: vom Anfang der übernommenen Zeichen
                 int nEnd = lstFund[nT2 - 1];
                 int nLaenge = 1;
@@ -239,7 +239,7 @@ namespace GARLEREX
                     if (strTrenner2.Contains("|")) nLaenge = 0;
                 }
                 if (strArt.Contains("T"))
-                    str = str.Substring(Math.Max(nAnf, 0), nEnd + nLaenge - Math.Max(nAnf, 0));
+                    str = nEnd >= nAnf ? str.Substring(Math.Max(nAnf, 0), nEnd + nLaenge - Math.Max(nAnf, 0)) : "";
                 else
                     str = nEnd > nAnf ? str.Substring(nAnf + 1, nEnd - nAnf - 1) : "";
             }
