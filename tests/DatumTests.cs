@@ -44,6 +44,7 @@ public class DatumTests
             h.Klick("btnSortierenSpez");                    // "Datum": aufwärts
             Assert.StartsWith("Es wurden 2 Kameras verwendet", frage);
             Assert.Equal(new[] { "d.JPG", "a.JPG", "b.JPG", "c.JPG" }, h.Namen(h.Links));
+            using (File.Open(Path.Combine(h.Ordner, "d.JPG"), FileMode.Open, FileAccess.ReadWrite, FileShare.None)) { }   // nicht mehr offen
             h.Antwort(DialogResult.No);                     // "Zeiten korrigieren?"
             h.Menue("mnuBearbeiten_SortierenSpezial_DatumZeit_Ab");
             Assert.Equal(new[] { "c.JPG", "b.JPG", "a.JPG", "d.JPG" }, h.Namen(h.Links));

@@ -90,9 +90,15 @@ public class SchabloneTests
         using (var h = new Hilfe())
         {
             h.Lege("IMG_1.JPG", Hilfe.Jpeg("2005:12:23 14:47:36"));
-            h.Laden("IMG_1.JPG");
+            h.Laden("IMG_1.JPG", "LIESMICH");
             h.Schablone = "<*Djjmmtt>_:3:;.*";
             Assert.Equal("051223_001.JPG", h.Vorschau);
+            h.Ctl<CheckBox>("chkBPruefen").Checked = true;
+            h.Antwort(DialogResult.OK);                     // keine Meldung zur Datei ohne Erweiterung
+            h.Klick("btnNeueNamenErstellen01");
+            Assert.Equal(1, h.Offen);
+            Assert.Equal("051223_001.JPG", h.Namen(h.Rechts)[0]);
+            h.Klick("btnVerwerfen");
             h.Schablone = "<*Djjjj-mm-tt_hh-ii-ss>";
             Assert.Equal("2005-12-23_14-47-36", h.Vorschau);
         }

@@ -271,7 +271,8 @@ namespace NEFDate
         {
             if (S == "") return S;
             if (S == ngfd) return "";
-            long L = Convert.ToInt64(S);
+            long L;
+            if (!Int64.TryParse(S, out L)) return S;    // mehrere Werte: Liste bzw. Adresse bleibt
             S = String.Format("{0:X8} hex", L);
 
             return (S);
@@ -663,15 +664,14 @@ namespace NEFDate
                     else
                     {
                         ret = (uint)(n1 / z1);
-                        strGesamt = strGesamt + "1/" + ret.ToString();
+                        strGesamt = strGesamt + (n1 % z1 == 0 ? "1/" + ret.ToString() : z1.ToString() + "/" + n1.ToString());
                     }
                 }
                 else
                 {
                     if (n1 != 0)
                     {
-                        ret = (uint)(z1 / n1);
-                        strGesamt = strGesamt + ret.ToString();
+                        strGesamt = strGesamt + ((double)z1 / n1).ToString();
                     }
                     else
                     {
@@ -726,12 +726,11 @@ namespace NEFDate
                         if (ABSInt(z1) < ABSInt(n1))
                         {
                             ret = (int)(n1 / z1);
-                            strGesamt = strGesamt + "1/" + ret.ToString();
+                            strGesamt = strGesamt + (n1 % z1 == 0 ? "1/" + ret.ToString() : z1.ToString() + "/" + n1.ToString());
                         }
                         else
                         {
-                            ret = (int)(z1 / n1);
-                            strGesamt = strGesamt + ret.ToString();
+                            strGesamt = strGesamt + ((double)z1 / n1).ToString();
                         }
                     }
                 }

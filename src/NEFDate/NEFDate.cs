@@ -80,7 +80,8 @@ namespace NEFDate
                 return (runderror);
             }
 
-
+            try
+            {
             fs.Read(PrimaryFeld, 0, Bytezahl);
 
 
@@ -222,8 +223,11 @@ namespace NEFDate
                     MakerNoteIFD = new IFD(MakerNoteFeld, BlockOffset, IFDOffset, bTauscheBytes, IFDTyp.NikonMakerNote3);
                 }
             }
-
-            fs.Close();
+            }
+            finally
+            {
+                fs.Close();     // auch bei ungültiger Datei oder Ausnahme
+            }
 
             runderror = 0;
             return (runderror);
@@ -240,7 +244,7 @@ namespace NEFDate
 
                 FileInfo fiDatei = new FileInfo(strFileName);
                 string tmpEndung = fiDatei.Extension.ToUpper();
-                tmpEndung = tmpEndung.Substring(1);
+                if (tmpEndung != "") tmpEndung = tmpEndung.Substring(1);
                 if (tmpEndung == DateiTyp.NEF.ToString())
                 {
                     fileType = DateiTyp.NEF;

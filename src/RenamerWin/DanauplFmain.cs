@@ -52,7 +52,7 @@ namespace GARLEREX
             if (System.IO.File.Exists(strDateipfad))
             {
                 DateiInfo = new System.IO.FileInfo(strDateipfad);
-                if (".NEF .TIF .JPG .DNG".IndexOf(DateiInfo.Extension.ToUpper() ) >= 0)
+                if (Array.IndexOf(new string[] {".NEF", ".TIF", ".JPG", ".DNG"}, DateiInfo.Extension.ToUpper()) >= 0)
                 {
                     strBiDat = HoleBilddatum(strDateipfad, false);
                 }

@@ -53,7 +53,7 @@ namespace GARLEREX {
 
 					if (File.Exists(strEintrag)==true) {
 						System.IO.FileInfo fiBImage= new System.IO.FileInfo(strEintrag);
-						if (".NEF .TIF .JPG".IndexOf(fiBImage.Extension.ToUpper())>=0) {
+						if (Array.IndexOf(new string[] {".NEF",".TIF",".JPG"},fiBImage.Extension.ToUpper())>=0) {
 							strMess= HoleBilddatum(strEintrag,true);
 							if (strMess.Length<22 || strMess[0]=='/') continue;  //ohne Bilddatum: wie Dateien ohne Datum
 							DatTimA[x]=strMess.Substring(0,22);        //kompletter String Datum,Millisekunden10
