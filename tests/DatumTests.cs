@@ -33,9 +33,9 @@ public class DatumTests
     {
         using (var h = new Hilfe())
         {
-            h.Lege("a.JPG", Hilfe.Jpeg("2005:12:23 10:00:00", "D70"));
-            h.Lege("b.JPG", Hilfe.Jpeg("2005:12:23 10:30:00", "D200"));
-            h.Lege("c.JPG", Hilfe.Jpeg("2005:12:23 11:00:00", "D70"));
+            h.Lege("a.JPG", Hilfe.Jpeg("2005:12:23 10:00:00", "NIKON D700"));
+            h.Lege("b.JPG", Hilfe.Jpeg("2005:12:23 10:30:00", "NIKON D70"));   // Name steckt im Namen der anderen Kamera
+            h.Lege("c.JPG", Hilfe.Jpeg("2005:12:23 11:00:00", "NIKON D700"));
             var ohneExif = new byte[16384]; ohneExif[0] = 0xFF; ohneExif[1] = 0xD8;
             h.Lege("d.JPG", ohneExif);                      // Bild ohne Datum
             h.Laden("c.JPG", "d.JPG", "a.JPG", "b.JPG");
@@ -50,9 +50,9 @@ public class DatumTests
             Assert.Equal(new[] { "c.JPG", "b.JPG", "a.JPG", "d.JPG" }, h.Namen(h.Links));
             h.Antwort(DialogResult.Yes);
             h.Antwort(f =>
-            {   // D200 um eine Stunde vorstellen
+            {   // NIKON D70 um eine Stunde vorstellen
                 var lst = Hilfe.Ctl<ListView>(f, "lstVKamera");
-                lst.Items.Cast<ListViewItem>().First(i => i.Text == "D200").Selected = true;
+                lst.Items.Cast<ListViewItem>().First(i => i.Text == "NIKON D70").Selected = true;
                 Hilfe.Ctl<NumericUpDown>(f, "nUDStunde").Value = 1;
                 Hilfe.Ctl<Button>(f, "btnEinlisten").PerformClick();
                 Hilfe.Ctl<Button>(f, "btnAnwenden").PerformClick();

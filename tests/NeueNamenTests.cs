@@ -40,6 +40,16 @@ public class NeueNamenTests
             h.Klick("btnNeueNamenErstellen01");
             Assert.True(File.Exists(Path.Combine(h.Ordner, "neu.JPG")));
             Assert.Empty(h.Namen(h.Rechts));
+
+            h.Lege("y.JPG", new byte[] { 2 });             // neuer Name ausserhalb der Auswahl vorhanden
+            h.Schablone = "y:;.*";
+            h.Antwort(DialogResult.Yes);
+            h.Antwort(DialogResult.Yes);                    // "Mit Fehlerkennzeichnung umbenennen?"
+            h.Antwort(DialogResult.No);
+            h.Klick("btnNeueNamenErstellen01");
+            Assert.Equal(1, h.Offen);                       // keine Frage nach Kopieren
+            Assert.Equal(new[] { "_Fehler_y.JPG", "y.JPG" }, Directory.GetFiles(h.Ordner).Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new byte[] { 2 }, File.ReadAllBytes(Path.Combine(h.Ordner, "y.JPG")));
         }
     }
 

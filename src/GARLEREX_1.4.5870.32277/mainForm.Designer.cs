@@ -101,10 +101,8 @@ namespace GARLEREX
 						strDateienListe += strDateienListeArray[i];
 						strDateienListe += this.nZ;
 					}
-					System.IO.StreamWriter swDateienListe;
-					swDateienListe = new System.IO.StreamWriter(saveDlg.FileName, false);
-					swDateienListe.Write(strDateienListe);
-					swDateienListe.Close();
+					using (System.IO.StreamWriter swDateienListe = new System.IO.StreamWriter(saveDlg.FileName, false))
+						swDateienListe.Write(strDateienListe);
 				} catch (System.Exception ex) {
 					System.Windows.Forms.MessageBox.Show(string.Format("{0} Fehler beim Speichern der Dateiliste", ex));
 				}

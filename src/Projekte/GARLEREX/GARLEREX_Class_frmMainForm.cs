@@ -92,7 +92,7 @@ namespace GARLEREX {
 								bKorr= false;
 								if (Anzahl>0) {
 									for (int y=0; y<Anzahl; y++) {
-										bKorr= dlgZeitKorrektur.lstVKamera.Items[y].Text.Contains(alVerwKamera[x].ToString()); 
+										bKorr= dlgZeitKorrektur.lstVKamera.Items[y].Text==alVerwKamera[x].ToString(); 
 										if (bKorr==true) break;
 									}
 									if (bKorr==true) continue;
@@ -110,7 +110,7 @@ namespace GARLEREX {
 								nKorrigieren= new int[Kamera,7];
 								for (int x=0; x<Kamera; x++) {
 									bKorr= true;  //annehmen, Korrektur ist nicht erforderlich
-									lviTemp =dlgZeitKorrektur.lstVKamera.FindItemWithText(alVerwKamera[x].ToString());
+									lviTemp =dlgZeitKorrektur.lstVKamera.FindItemWithText(alVerwKamera[x].ToString(),false,0,false);
 									nKorrigieren[x,0]=x;
 									nKorrigieren[x,1]= (lviTemp.SubItems[1].Text=="+") ? 1 : -1;
 
@@ -152,11 +152,11 @@ namespace GARLEREX {
 										if (nKorrigieren[KorrTest,1]==1) dtVerwVon= dtVerwVon.Add(tsVersatz);
 										else dtVerwVon= dtVerwVon.Subtract(tsVersatz);
 
-										strVerwTempV= dtVerwVon.ToShortDateString();
+										strVerwTempV= dtVerwVon.ToString("dd.MM.yyyy",System.Globalization.CultureInfo.InvariantCulture);
 										strVerwTempV= strVerwTempV.Substring(6)+ ":" + 
 											strVerwTempV.Substring(3,2) + ":" +
 											strVerwTempV.Substring(0,2);
-										strVerwTempN= dtVerwVon.ToLongTimeString();
+										strVerwTempN= dtVerwVon.ToString("HH:mm:ss",System.Globalization.CultureInfo.InvariantCulture);
 										strVerwTempMillisek10= dtVerwVon.Millisecond.ToString().PadLeft(3,'0');
 										strVerwTempMillisek10= strVerwTempMillisek10.Substring(0,2);
 										strVerwTempV= strVerwTempV + ":" + strVerwTempN + ":" + strVerwTempMillisek10;
@@ -338,7 +338,7 @@ namespace GARLEREX {
 							d_bearbeiten[i]=d_neu[i];
 						}
 					}
-					catch (System.IO.IOException) {
+					catch (System.IO.IOException) when (!File.Exists(strPfadEigen + d_neu[i])) {   //Name vorhanden: mit Fehlerkennzeichnung
 						if (bFehler1==false) {
 							strMessage= "Datei " + nZ + nZ + d_bearbeiten[i] + nZ + nZ + "konnte wegen IO-Ausnahmefehler" + nZ +
 								"nicht umbenannt werden!" + nZ + nZ + 
@@ -354,6 +354,7 @@ namespace GARLEREX {
 							try {
 								File.Copy(strPfadEigen + d_bearbeiten[i],strPfadEigen + d_neu[i]);
 								File.Delete(strPfadEigen + d_bearbeiten[i]);
+								d_bearbeiten[i]=d_neu[i];
 							}
 							catch {
 								bFehler2=true;
@@ -577,11 +578,11 @@ namespace GARLEREX {
 						gem=strDatum;
 						strDestPath=strSourcePath + strSlash + strDatum;
 
-						if (System.IO.Directory.Exists(strDestPath)==true) {
-							gem="alt..."; //bei mehrfach genutztem Ordnernamen muss ein neuer angelegt werden
+						if (strDestPath==strQuelldatei) {
+							gem="alt..."; //Dateien liegen bereits im Ordner ihres Datums
 							continue;
 						}
-							else System.IO.Directory.CreateDirectory(strDestPath);
+							else System.IO.Directory.CreateDirectory(strDestPath); //ein vorhandener Ordner wird weiter genutzt
 					}
 
 					strEinzelDatei= strQuelldatei + strSlash + d_bearbeiten[i];
@@ -601,7 +602,7 @@ namespace GARLEREX {
 						dlgDRes=MessageBox.Show(strConfirmation,"Umbenannte Dateien verschieben",
 							MessageBoxButtons.YesNo,MessageBoxIcon.Warning,MessageBoxDefaultButton.Button1);
 
-						if (dlgDRes==DialogResult.Yes) return;
+						if (dlgDRes==DialogResult.Yes) break;   //Liste und Pfad werden trotzdem aktualisiert
 					}
 					else {
 						System.IO.File.Move(strEinzelDatei,strDestFile); 

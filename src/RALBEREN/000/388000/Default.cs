@@ -661,6 +661,7 @@ namespace GARLEREX
                     cmbSchablone.Text = "";
                 }
             }//Ende if result
+            dlgSchablListBox.Dispose();
             //-------------------------------------
             cmbSchablone.Focus();
             cmbSchablone.SelectionStart = cmbSchablone.Text.Length;
