@@ -2377,7 +2377,7 @@ namespace GARLEREX
 			this.MaximumSize = this.Size;
 			this.MinimumSize = this.Size;
 			this.TopMost = false;
-			this.Text = "GARLEREX 7.40   Schablonenassistent";
+			this.Text = "GARLEREX " + frmMainForm.strVersionsNr + "   Schablonenassistent";
 			KarteikartenHinweis();
 		}
 
@@ -2419,7 +2419,6 @@ namespace GARLEREX
 
 		private void btnEZFMarkText_Click(object sender, System.EventArgs e)
 		{
-			int ZFPunktAnf = this.txtNamenInBearbeitung.SelectionStart;
 			this.txtEZFSuche.Text = this.txtNamenInBearbeitung.SelectedText;
 		}
 
@@ -2429,8 +2428,7 @@ namespace GARLEREX
 			if (NamenLaenge > 255) 
 			{
 				this.txtNamenInBearbeitung.Text = this.txtNamenInBearbeitung.Text.Substring (0, 255);
-			};
-			NamenLaenge = this.txtNamenInBearbeitung.Text.Length;
+			}
 		}
 
 		private void lblRefPunkt_TextChanged(object sender, System.EventArgs e)

@@ -91,14 +91,8 @@ namespace GARLEREX
                 Help.ShowHelp(dlgKarteiForm, strHilfeDatei, strHilfeTopic);
             else
             {
-                string str1, str2, str3, str4, str5;
-                str1 = "Hilfedatei nicht gefunden! ";
-                str2 = nZ;
-                str3 = nZ;
-                str4 = "Speichern Sie die Hilfedatei " + nZ;
-                str5 = nZ;
-                MessageBox.Show(str1 + str2 + str3
-                    + str4 + str5
+                MessageBox.Show("Hilfedatei nicht gefunden! " + nZ + nZ
+                    + "Speichern Sie die Hilfedatei " + nZ + nZ
                     + "     " + this.strHilfeDateiName
                     + nZ + nZ
                     + "im Verzeichnis von " + nZ
@@ -815,7 +809,7 @@ namespace GARLEREX
                 dlgSchablone.DefaultExt = strSchablonenListenErweiterung;
                 dlgSchablone.InitialDirectory = strSchablonenListenPfad;
                 dlgSchablone.OverwritePrompt = true;
-                dlgSchablone.Filter = "Schablonenlistendatei (*.sli)| *.sli";
+                dlgSchablone.Filter = strSchablonenListenFilter;
 
                 if (DialogResult.OK == dlgSchablone.ShowDialog())
                 {

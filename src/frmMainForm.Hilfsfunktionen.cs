@@ -16,14 +16,14 @@ namespace GARLEREX
             string strModell = "";
             NEFD.DateiPfad = Dateipfad;
             if (NEFD.LeseDatei() != 0) return strBiDat;
-            IFD.AktuelleIFD = 3;
-            strBiDat = NEFD.EXIFIFD.GetTagDataFeld(36867);
-            strZeit = NEFD.EXIFIFD.GetTagDataFeld(37522);
+            IFD.AktuelleIFD = (int)IFDTyp.EXIF;
+            strBiDat = NEFD.EXIFIFD.GetTagDataFeld((long)EXIFIFDField.DateTimeOriginal);
+            strZeit = NEFD.EXIFIFD.GetTagDataFeld((long)EXIFIFDField.SubsecTimeDigitized);
             if (strZeit == "Nicht gefunden") strZeit = "00";
-            strModell = NEFD.PrimaryIFD.GetTagDataFeld(272); // Model
+            strModell = NEFD.PrimaryIFD.GetTagDataFeld((long)PrimaryIFDField.Model);
             if (strBiDat == "Nicht gefunden")
             {
-                strBiDat = NEFD.PrimaryIFD.GetTagDataFeld(306); // Datum=DateTime
+                strBiDat = NEFD.PrimaryIFD.GetTagDataFeld((long)PrimaryIFDField.DateTime);
                 strZeit = "00";
                 if (strBiDat == "Nicht gefunden") strBiDat = "";
             }

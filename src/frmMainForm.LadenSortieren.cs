@@ -422,7 +422,7 @@ namespace GARLEREX
 				{
 					if (DialogResult.OK == dlgFileOpen.ShowDialog())
 					{
-						n = Convert.ToInt32(dlgFileOpen.FileNames.Length);
+						n = dlgFileOpen.FileNames.Length;
 					}
 				}
 				catch(Exception e)
@@ -504,7 +504,7 @@ namespace GARLEREX
 
 				if (dlgKarteiForm != null)
 				{
-					dlgKarteiForm.numUDZFUeTextBis.Value = (decimal) (MaxLen - 1);
+					dlgKarteiForm.numUDZFUeTextBis.Value = MaxLen - 1;
 					dlgKarteiForm.txtNeuerNameText.Text = strDateinamenFeld[1];
 				}
 
@@ -531,7 +531,6 @@ namespace GARLEREX
 			DirectoryInfo di;
 			int n = 0;
 			int MaxLen = 0;
-			int Anzahl = 0;
 			int AnzNamen = 0;
 			int nLen;
 
@@ -610,7 +609,7 @@ namespace GARLEREX
 
 				if (dlgKarteiForm != null)
 				{
-					dlgKarteiForm.numUDZFUeTextBis.Value = (decimal) (MaxLen - 1);
+					dlgKarteiForm.numUDZFUeTextBis.Value = MaxLen - 1;
 					dlgKarteiForm.txtNeuerNameText.Text = strDateinamenFeld[1];
 				}
 

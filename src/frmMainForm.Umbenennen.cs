@@ -249,7 +249,7 @@ namespace GARLEREX {
 		}
 
 		private void DateienUmbenennen() {
-			DialogResult DialogErg = new System.Windows.Forms.DialogResult();
+			DialogResult DialogErg;
 
 			bool bFehler1;
 			bool bFehler2;
@@ -407,7 +407,7 @@ namespace GARLEREX {
 			DoppelKlickWahl();                //Die Schablone ist gleich geblieben!
 
 			//gleich weiterzählen:
-			numUDZaehler.Value= (decimal)NaechsteBildNummer;
+			numUDZaehler.Value= NaechsteBildNummer;
 
 			if (this.chkBDateiSpezifischVerzeichnis.Checked==true) SpeichernInDateispezifischesVerzeichnis();
 
@@ -533,7 +533,7 @@ namespace GARLEREX {
 			DoppelKlickWahl();                //Die Schablone ist gleich geblieben!
 
 			//gleich weiterzählen:
-			numUDZaehler.Value= (decimal)NaechsteBildNummer;
+			numUDZaehler.Value= NaechsteBildNummer;
 
 			this.btnDateiOrdnerNamenLaden.Focus();
 
@@ -661,7 +661,7 @@ namespace GARLEREX {
 			this.MaximumSize= this.Size;      //per default: MaximumSize = (0,0)         bzw. MaximumSize=MinimumSize=this.Size;
 			this.MinimumSize= this.Size;      //                 MinimumSize = (100,100)
 
-			numUDZaehler.Value= (decimal)NaechsteBildNummer;
+			numUDZaehler.Value= NaechsteBildNummer;
 
 			if (menuAnsicht_Schablonenbefehle.Checked) {
 				txtDateinamen.Size = new Size(NamenBreite1,NamenHoehe);
@@ -839,14 +839,14 @@ namespace GARLEREX {
 		#region Auswahlnamen_neu
 
 		private void btnNeueNamenErstellen01_Click(object sender, System.EventArgs e) {
-			numUDZaehler.Value= (decimal)this.BildNummernStart;     //setzt numUDZaehler.Value mit neuer Liste auf die 1. Bildnummer
+			numUDZaehler.Value= this.BildNummernStart;     //setzt numUDZaehler.Value mit neuer Liste auf die 1. Bildnummer
 			NeueNamenErstellenN();
 		}
 
 		private void btnNeueNamenErstellen2_Click(object sender, System.EventArgs e) {
 			
 			if (this.chkBBilderSerie.Checked == true) {   //setzt numUDZaehler.Value mit neuer Liste auf die 1. Bildnummer
-				numUDZaehler.Value=(decimal)this.BildNummernStart;
+				numUDZaehler.Value=this.BildNummernStart;
 			}
 			NeueNamenErstellenN();
 		}

@@ -105,14 +105,8 @@ namespace NEFDate
 
         public string GetTagDataFeld(long Nr)
         {
-            byte[] ByteFelde = new byte[4];
-            ByteFelde[0] = 0;
-            ByteFelde[1] = 0;
-            ByteFelde[2] = 0;
-            ByteFelde[3] = 0;
-
             Tag = new strctTag();
-            Tag.Bytes = ByteFelde;
+            Tag.Bytes = new byte[4];
 
             text = ngfd;
 
@@ -163,17 +157,17 @@ namespace NEFDate
 
             int[] TagNrFeld = new int[2];
 
-            switch ((int)ifdTyp)
+            switch (ifdTyp)
             {
-                case 1:
+                case IFDTyp.Primary:
                     auflistungstitel = "Primary IFD   Tags: " + tagZahl.ToString();
                     TagArray = Enum.GetValues(typeof(PrimaryIFDField));
                     break;
-                case 3:
+                case IFDTyp.EXIF:
                     auflistungstitel = "EXIF IFD   Tags: " + tagZahl.ToString();
                     TagArray = Enum.GetValues(typeof(EXIFIFDField));
                     break;
-                case 4:
+                case IFDTyp.NikonMakerNote3:
                     auflistungstitel = "Maker Note IFD   Tags: " + tagZahl.ToString();
                     TagArray = Enum.GetValues(typeof(MakerNoteIFDField));
                     break;
@@ -223,9 +217,9 @@ namespace NEFDate
                     ret = ret + Tag.Typ.ToString() + " >" + this.nT;
                 }
 
-                switch ((int)ifdTyp)
+                switch (ifdTyp)
                 {
-                    case 1:
+                    case IFDTyp.Primary:
                         if (strDataFeld != ngfd)
                         {
                             if (Tag.Name == "EXIFIFDPointer")
@@ -238,7 +232,7 @@ namespace NEFDate
                             }
                         }
                         break;
-                    case 3:
+                    case IFDTyp.EXIF:
                         if (strDataFeld != ngfd)
                         {
                             if (Tag.Name == "MakerNote")
@@ -479,7 +473,6 @@ namespace NEFDate
             long i;
             sbyte sbfeld = 0;
             string strGesamt = "";
-            uint itest = 0;
 
             long zi = Adresse;
 
@@ -488,9 +481,7 @@ namespace NEFDate
                 if (!ImFeld(zi, 1))
                     break;
 
-                itest = 0;
-                itest = (uint)(itest | ByteFeld[zi]);
-                sbfeld = (sbyte)itest;
+                sbfeld = (sbyte)ByteFeld[zi];
 
                 strGesamt = strGesamt + sbfeld;
                 if (i < (Z - 1))
@@ -663,7 +654,7 @@ namespace NEFDate
                     }
                     else
                     {
-                        ret = (uint)(n1 / z1);
+                        ret = n1 / z1;
                         strGesamt = strGesamt + (n1 % z1 == 0 ? "1/" + ret.ToString() : z1.ToString() + "/" + n1.ToString());
                     }
                 }
@@ -725,7 +716,7 @@ namespace NEFDate
                     {
                         if (ABSInt(z1) < ABSInt(n1))
                         {
-                            ret = (int)(n1 / z1);
+                            ret = n1 / z1;
                             strGesamt = strGesamt + (n1 % z1 == 0 ? "1/" + ret.ToString() : z1.ToString() + "/" + n1.ToString());
                         }
                         else
@@ -742,8 +733,7 @@ namespace NEFDate
 
         private int ABSInt(int Z)
         {
-            long ret = Z;
-            if (ret < 0)
+            if (Z < 0)
             {
                 Z = Z * -1;
             }

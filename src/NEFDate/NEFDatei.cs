@@ -13,10 +13,10 @@ namespace NEFDate
 
         private string strFileName = "";
 
-        private byte[] PrimaryFeld = new byte[16384];
-        private byte[] EXIFFeld = new byte[16384];
-        private byte[] MakerNoteFeld = new byte[16384];
-        private byte[] MakerNoteKopf = new byte[18];
+        private byte[] PrimaryFeld = new byte[Bytezahl];
+        private byte[] EXIFFeld = new byte[Bytezahl];
+        private byte[] MakerNoteFeld = new byte[Bytezahl];
+        private byte[] MakerNoteKopf = new byte[MNKopfzahl];
 
         public bool bTauscheBytes;
         private bool bFileBigEndian = true;
@@ -174,7 +174,7 @@ namespace NEFDate
             PrimaryIFD = new IFD(PrimaryFeld, BlockOffset, IFDOffset, bTauscheBytes, IFDTyp.Primary);
             // indOffset zeigt auf den Anfang von PrimaryIFD
 
-            strFeldd = PrimaryIFD.GetTagDataFeld(34665);  // EXIFIFD-Offset;
+            strFeldd = PrimaryIFD.GetTagDataFeld((long)PrimaryIFDField.EXIFIFDPointer);
             if (strFeldd == "28870348") strFeldd = "32800";
 
             if (strFeldd != ngfd)
@@ -187,7 +187,7 @@ namespace NEFDate
                 EXIFIFD = new IFD(EXIFFeld, BlockOffset, IFDOffset, bTauscheBytes, IFDTyp.EXIF);
                 // IFDOffset zeigt auf den Anfang von EXIFIFD
 
-                strFeldd = EXIFIFD.GetTagDataFeld(37500);  // MakerNote;
+                strFeldd = EXIFIFD.GetTagDataFeld((long)EXIFIFDField.MakerNote);
 
                 if (strFeldd != ngfd)
                 {
