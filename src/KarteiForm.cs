@@ -2730,22 +2730,22 @@ namespace GARLEREX
 		}
 
 		private void btnImgDate_Datum_Click(object sender, System.EventArgs e)
-		{	string klreichar = "";
+		{	string kuerzel = "";
 
 			this.txtBBilddatum.Focus();
 			int pos = this.txtBBilddatum.Text.Length;
 
-			if (sender == this.btnImgDate_j) klreichar = "j";
-			if (sender == this.btnImgDate_m) klreichar = "m";
-			if (sender == this.btnImgDate_t) klreichar = "t";
-			if (sender == this.btnImgDate_h) klreichar = "h";
-			if (sender == this.btnImgDate_i) klreichar = "i";
-			if (sender == this.btnImgDate_s) klreichar = "s";
-			if (sender == this.btnImgDate_u) klreichar = "u";
-			if (sender == this.btnImgDate_Strich) klreichar = "-";
-			if (sender == this.btnImgDate_UStrich) klreichar = "_";
+			if (sender == this.btnImgDate_j) kuerzel = "j";
+			if (sender == this.btnImgDate_m) kuerzel = "m";
+			if (sender == this.btnImgDate_t) kuerzel = "t";
+			if (sender == this.btnImgDate_h) kuerzel = "h";
+			if (sender == this.btnImgDate_i) kuerzel = "i";
+			if (sender == this.btnImgDate_s) kuerzel = "s";
+			if (sender == this.btnImgDate_u) kuerzel = "u";
+			if (sender == this.btnImgDate_Strich) kuerzel = "-";
+			if (sender == this.btnImgDate_UStrich) kuerzel = "_";
 
-			this.txtBBilddatum.Text = this.txtBBilddatum.Text.Insert (pos, klreichar);
+			this.txtBBilddatum.Text = this.txtBBilddatum.Text.Insert (pos, kuerzel);
 			this.txtBBilddatum.SelectionStart = pos +1;
 
 		}

@@ -947,7 +947,7 @@ namespace GARLEREX
             this.chkBBilderSerie.TabIndex = 46;
             this.chkBBilderSerie.Text = "Serien";
             this.tTMain.SetToolTip(this.chkBBilderSerie, "Numerierung von Bilderserien.\r\nSchabblone   (:2)*:;.*   ergibt\r\nA(01)...A(99), ..., X(01)...X(99)\r\nvor den alten Dateinamen.\r\nEndnummer ist einstellbar.\r\n");
-            this.chkBBilderSerie.CheckedChanged += new System.EventHandler(this.chkBHDRSerie_CheckedChanged);
+            this.chkBBilderSerie.CheckedChanged += new System.EventHandler(this.chkBBilderSerie_CheckedChanged);
             // 
             // chkBOrdnerUmbenennen
             // 

@@ -58,8 +58,8 @@ namespace GARLEREX
 		}
 		#endregion
 
-		#region----chkBHDRSerie_CheckedChanged
-		void chkBHDRSerie_CheckedChanged(object sender, System.EventArgs e)
+		#region----chkBBilderSerie_CheckedChanged
+		void chkBBilderSerie_CheckedChanged(object sender, System.EventArgs e)
 		{
 			if (this.chkBBilderSerie.Checked)
 			{

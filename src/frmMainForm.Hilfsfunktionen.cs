@@ -41,10 +41,10 @@ namespace GARLEREX
             System.IO.FileInfo DateiInfo;
             string[] strDatum;
             string[] strDT;
-            string str1;
-            string str2;
-            string str3;
-            string str4;
+            string strErgebnis;
+            string strTeil;
+            string strKuerzel;
+            string strTrenner;
             int nPos;
             int nPosD;
             int nDat;
@@ -74,48 +74,48 @@ namespace GARLEREX
             if (strFormat == "") return strBiDat;
 
             strDT = strBiDat.Split(':');
-            str1 = "";
-            str2 = "";
-            str3 = "jmthisu";
-            str4 = "-_";
+            strErgebnis = "";
+            strTeil = "";
+            strKuerzel = "jmthisu";
+            strTrenner = "-_";
             nPos = 0;
             nAnz = -1;
             nPosD = 0;
             nDat = 0;
 
-            if (strDT == null) return str1;
+            if (strDT == null) return strErgebnis;
 
             for (int i = 0; i < strFormat.Length; i++)
             {
-                nPos = str3.IndexOf(strFormat[i]);
+                nPos = strKuerzel.IndexOf(strFormat[i]);
                 if (nPos > (strDT.Length - 1)) continue;
 
                 if (nPos < 0)
                 {
-                    str1 = str1 + str2;
-                    str2 = "";
+                    strErgebnis = strErgebnis + strTeil;
+                    strTeil = "";
                     nDat = 0;
-                    if (str4.IndexOf(strFormat[i]) >= 0) str1 = str1 + strFormat[i];
+                    if (strTrenner.IndexOf(strFormat[i]) >= 0) strErgebnis = strErgebnis + strFormat[i];
                     continue;
                 }
                 if (nAnz != nPos)
                 {
-                    str1 = str1 + str2;
-                    str2 = "";
+                    strErgebnis = strErgebnis + strTeil;
+                    strTeil = "";
                     nDat = 0;
                 }
                 nAnz = nPos;
                 nPosD = strDT[nPos].Length - 1;
                 if (nPosD < nDat) continue;
                 if (nPos == 6)
-                    str2 = str2 + strDT[nPos][nDat];
+                    strTeil = strTeil + strDT[nPos][nDat];
                 else
-                    str2 = strDT[nPos][nPosD - nDat] + str2;
+                    strTeil = strDT[nPos][nPosD - nDat] + strTeil;
                 nDat++;
             } // for
 
-            str1 = str1 + str2;
-            return str1;
+            strErgebnis = strErgebnis + strTeil;
+            return strErgebnis;
         }
         #endregion Hole Filedatum
 

@@ -690,27 +690,27 @@ namespace GARLEREX
 			}
 
 			int Zaehler = (int) numUDZaehler.Value;
-			string stTemp;
-			string[] strTemp;
+			string strNeuerName;
+			string[] astrFehler;
 			int iFehlerPos = 0;
 			int iFehlerLng = 0;
 
 			if (bIstReihenfolge)
 			{
-				stTemp = NeuenDateiNamenErstellen(strDateinamenFeld[0], Zaehler, ref ErrVersatz, bErsterDateiname, true);
-				if (stTemp.IndexOf("!!!Schabl-Fehler!!!", 0) >= 0)
+				strNeuerName = NeuenDateiNamenErstellen(strDateinamenFeld[0], Zaehler, ref ErrVersatz, bErsterDateiname, true);
+				if (strNeuerName.IndexOf("!!!Schabl-Fehler!!!", 0) >= 0)
 				{
 					bSchabloneInChange = true;
-					strTemp = stTemp.Split('\n');
-					iFehlerPos = Convert.ToInt32(strTemp[3]);
-					iFehlerLng = Convert.ToInt32(strTemp[4]);
+					astrFehler = strNeuerName.Split('\n');
+					iFehlerPos = Convert.ToInt32(astrFehler[3]);
+					iFehlerLng = Convert.ToInt32(astrFehler[4]);
 					cmbSchablone.Text = cmbSchablone.Text.Remove(iFehlerPos, iFehlerLng);
-					cmbSchablone.Text = cmbSchablone.Text.Insert(iFehlerPos, strTemp[2]);
+					cmbSchablone.Text = cmbSchablone.Text.Insert(iFehlerPos, astrFehler[2]);
 					bSchabloneInChange = false;
 				}
 				else
 				{
-					strDateinamenFeld[1] = stTemp;
+					strDateinamenFeld[1] = strNeuerName;
 				}
 			}
 			else

@@ -257,12 +257,12 @@ namespace GARLEREX {
 			//Es sind mehrere Daten enthalten - Nachfrage ob in datumsspezifische Ordner zu verschieben:
 			if (this.bMehrereTage==true) {
 				chkBDateiSpezifischVerzeichnis.Checked= true;
-				string strDateisn1= "Dateien werden umbenannt"+ nZ +
+				string strFrage= "Dateien werden umbenannt"+ nZ +
 					"Es sind mehrere Daten vorhanden." + nZ +
 					"Sollen die Dateien auf" + nZ +
 					"datumspezifische Ordner" + nZ +
 					"verteilt werden?";
-				DialogErg= MessageBox.Show(strDateisn1,"Dateien endgültig umbenennen",
+				DialogErg= MessageBox.Show(strFrage,"Dateien endgültig umbenennen",
 					MessageBoxButtons.YesNoCancel,MessageBoxIcon.Warning,
 					MessageBoxDefaultButton.Button3);
 				if (DialogErg==DialogResult.Cancel) {
@@ -541,9 +541,9 @@ namespace GARLEREX {
 		}
 
 		private void SpeichernInDateispezifischesVerzeichnis() {
-			string strQuelldatei, strSourcePath, strDestPath, strDestFile;
+			string strQuellordner, strSourcePath, strDestPath, strDestFile;
 			string strConfirmation;
-			string gem;
+			string strLetztesDatum;
 			string strDatum="";
 			int nPunkt;
 			int nAnzahlZeichen;
@@ -553,10 +553,10 @@ namespace GARLEREX {
 			string strEinzelDatei;
 			DialogResult dlgDRes;
 
-			strQuelldatei= strDateiNamenPfad;
-			strSourcePath= System.IO.Directory.GetParent(strQuelldatei).ToString();
+			strQuellordner= strDateiNamenPfad;
+			strSourcePath= System.IO.Directory.GetParent(strQuellordner).ToString();
 			strDatum="";
-			gem="alt...";
+			strLetztesDatum="alt...";
 			strDestPath="";
 			strDestFile="";
 
@@ -573,19 +573,19 @@ namespace GARLEREX {
 				nPunkt=strDatum.IndexOf('.');
 				if (nPunkt>=nAnzahlZeichen) {
 					strDatum= strDatum.Substring(0,nAnzahlZeichen);
-					bVergleich= strDatum!=gem;
+					bVergleich= strDatum!=strLetztesDatum;
 					if(bVergleich==true) {
-						gem=strDatum;
+						strLetztesDatum=strDatum;
 						strDestPath=strSourcePath + strSlash + strDatum;
 
-						if (strDestPath==strQuelldatei) {
-							gem="alt..."; //Dateien liegen bereits im Ordner ihres Datums
+						if (strDestPath==strQuellordner) {
+							strLetztesDatum="alt..."; //Dateien liegen bereits im Ordner ihres Datums
 							continue;
 						}
 							else System.IO.Directory.CreateDirectory(strDestPath); //ein vorhandener Ordner wird weiter genutzt
 					}
 
-					strEinzelDatei= strQuelldatei + strSlash + d_bearbeiten[i];
+					strEinzelDatei= strQuellordner + strSlash + d_bearbeiten[i];
 					strDestFile=strDestPath + strSlash + d_bearbeiten[i];
 
 					#endregion ####### Verzeichnis erzeugen
@@ -615,15 +615,15 @@ namespace GARLEREX {
 
 			#region ####### Quellverzeichnis löschen, falls leer
 
-			d_neu= System.IO.Directory.GetFiles(strQuelldatei);
+			d_neu= System.IO.Directory.GetFiles(strQuellordner);
 
 			if (d_neu.GetLength(0)==0) {
 				try {
-					System.IO.Directory.Delete(strQuelldatei);
+					System.IO.Directory.Delete(strQuellordner);
 				}
 				catch {
 					strConfirmation= "Der jetzt geleerte Ordner" + nZ +
-						">" + strQuelldatei + "<" + nZ +
+						">" + strQuellordner + "<" + nZ +
 						"kann zZ. nicht gelöscht werden.";
 					dlgDRes=MessageBox.Show(strConfirmation,"Leeren Quellordner löschen",
 						MessageBoxButtons.OK,MessageBoxIcon.Warning);

@@ -61,12 +61,12 @@ namespace NEFDate
 
             if (strFileName == "") return (runderror);
 
-            int MNLaenge = 0;
+            int nBytereihenfolge = 0;
 
             runderror = 2;
             if (!File.Exists(strFileName)) return (runderror);
 
-            string strFeldd = "";
+            string strTagWert = "";
 
             runderror = 3;
             FileStream fs;
@@ -127,22 +127,22 @@ namespace NEFDate
             }
 
             if ((PrimaryFeld[BlockOffset] == 73) && (PrimaryFeld[BlockOffset + 1] == 73))
-                MNLaenge = 73;
+                nBytereihenfolge = 73;
 
             if ((PrimaryFeld[BlockOffset] == 77) && (PrimaryFeld[BlockOffset + 1] == 77))
-                MNLaenge = 77;
+                nBytereihenfolge = 77;
 
             runderror = 5;
-            if (MNLaenge == 0)
+            if (nBytereihenfolge == 0)
             {
                 MessageBox.Show("Keine gültige NEF-Datei", "NEF-Datei untersuchen");
                 return (runderror);
             }
 
 
-            if (MNLaenge == 73)
+            if (nBytereihenfolge == 73)
                 bFileBigEndian = false;
-            if (MNLaenge == 77)
+            if (nBytereihenfolge == 77)
                 bFileBigEndian = true;
 
             if (BitConverter.IsLittleEndian)
@@ -174,12 +174,12 @@ namespace NEFDate
             PrimaryIFD = new IFD(PrimaryFeld, BlockOffset, IFDOffset, bTauscheBytes, IFDTyp.Primary);
             // indOffset zeigt auf den Anfang von PrimaryIFD
 
-            strFeldd = PrimaryIFD.GetTagDataFeld((long)PrimaryIFDField.EXIFIFDPointer);
-            if (strFeldd == "28870348") strFeldd = "32800";
+            strTagWert = PrimaryIFD.GetTagDataFeld((long)PrimaryIFDField.EXIFIFDPointer);
+            if (strTagWert == "28870348") strTagWert = "32800";
 
-            if (strFeldd != ngfd)
+            if (strTagWert != ngfd)
             {
-                IFDOffset = Convert.ToInt64(strFeldd);
+                IFDOffset = Convert.ToInt64(strTagWert);
 
                 fs.Seek((BlockOffset + IFDOffset), SeekOrigin.Begin);
                 fs.Read(EXIFFeld, 0, Bytezahl);
@@ -187,11 +187,11 @@ namespace NEFDate
                 EXIFIFD = new IFD(EXIFFeld, BlockOffset, IFDOffset, bTauscheBytes, IFDTyp.EXIF);
                 // IFDOffset zeigt auf den Anfang von EXIFIFD
 
-                strFeldd = EXIFIFD.GetTagDataFeld((long)EXIFIFDField.MakerNote);
+                strTagWert = EXIFIFD.GetTagDataFeld((long)EXIFIFDField.MakerNote);
 
-                if (strFeldd != ngfd)
+                if (strTagWert != ngfd)
                 {
-                    IFDOffset = Convert.ToInt64(strFeldd);
+                    IFDOffset = Convert.ToInt64(strTagWert);
 
                     fs.Seek((BlockOffset + IFDOffset), SeekOrigin.Begin);
                     fs.Read(MakerNoteKopf, 0, MNKopfzahl);
