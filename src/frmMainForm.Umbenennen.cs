@@ -708,7 +708,7 @@ namespace GARLEREX {
 			chkBMainToolTip.Checked= this.bToolTip;
 			ToolTipChanged();
 
-			//Pfad zur existierenden *.xml laden
+			//Pfad zur existierenden *.sli laden
 			string strPfadUndDatei= this.strSchablonenListenPfad + strSlash + this.strSchablonenListenName;
 			System.IO.FileInfo fiExistenzFrage= new System.IO.FileInfo(strPfadUndDatei);
 			if (fiExistenzFrage.Exists) {

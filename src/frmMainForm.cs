@@ -139,7 +139,7 @@ public partial class frmMainForm : System.Windows.Forms.Form
 
 	public string[] astrDateiNamenAlt;						// Datei - Vorher
 	public string[] astrDateiNamenNeu;						// Datei - Nachher
-	public ArrayList lstOrdnerliste = new ArrayList();						// Liste aller gefundenen XMP-Dateien
+	public ArrayList lstOrdnerliste = new ArrayList();						// Liste der Ordner, deren Dateinamen nacheinander geladen werden
 	public bool bSchabloneChanged = false;					// Schablonen wird geändert
 	public bool bSchabloneInChange = false;					// Schablonen wird geändert
 
